@@ -20,9 +20,9 @@ public class JobTests
     [Fact]
     public void MenuLevelOneOpensSceneTwoOnAScaledScreen()
     {
-        string[] output = Play("levelSelection", "--screen", "1600x960", "--click", "300,200");
+        string[] output = Play("levelSelection", "--screen", "1600x960", "--click", "450,200");
         Assert.Equal(6, output.Count(line => line.Contains("Button ")));
-        Assert.Contains("LoadLevel 2", output);
+        Assert.Equal("LoadLevel 2", Assert.Single(output, line => line.StartsWith("LoadLevel")));
     }
 
     [Theory]
