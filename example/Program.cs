@@ -62,11 +62,13 @@ public static class Program
         Application.loadedLevel = -1;
         type.GetMethod("Awake")?.Invoke(script, null);
         type.GetMethod("Start")?.Invoke(script, null);
+        MethodInfo update = type.GetMethod("Update");
+        MethodInfo onGUI = type.GetMethod("OnGUI");
         while (true)
         {
             Console.WriteLine("frame " + Time.time + " s");
-            type.GetMethod("Update").Invoke(script, null);
-            type.GetMethod("OnGUI").Invoke(script, null);
+            update.Invoke(script, null);
+            onGUI.Invoke(script, null);
             Input.pressedKey = KeyCode.None;
             Input.pressedPoint = null;
             if (Application.loadedLevel != -1 || Time.time + step > seconds)
