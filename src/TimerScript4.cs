@@ -28,13 +28,13 @@ public class TimerScript4 : UnityEngine.MonoBehaviour
 
     public virtual void OnGUI()
     {
-        float passedTime = this.goalTime - UnityEngine.Time.time;
+        float timeLeft = this.goalTime - UnityEngine.Time.time;
         // With 118 s total the first frame shows 01:58:000; 61.5 s left gives 1 minute, 1 second,
         // 50 hundredths.
-        System.Int32 minutes = ((System.Int32)(passedTime / 60));
-        System.Int32 seconds = ((System.Int32)(passedTime % 60));
-        System.Int32 frf = ((System.Int32)(passedTime * 100 % 100));
-        this.textTime = System.String.Format("{0:00}:{1:00}:{2:000}", minutes, seconds, frf);
+        int minutes = (int)(timeLeft / 60);
+        int seconds = (int)(timeLeft % 60);
+        int hundredths = (int)(timeLeft * 100 % 100);
+        this.textTime = string.Format("{0:00}:{1:00}:{2:000}", minutes, seconds, hundredths);
         // Only the label's left edge sits at mid-screen, so the text starts at the centre rather
         // than being centred on it.
         UnityEngine.GUI.Label(new UnityEngine.Rect((((System.Int32)UnityEngine.Screen.width) / 2), 50, 100, 30), this.textTime, this.TextStyle);
