@@ -37,7 +37,7 @@ public class TimerScript4 : UnityEngine.MonoBehaviour
         this.textTime = string.Format("{0:00}:{1:00}:{2:000}", minutes, seconds, hundredths);
         // Only the label's left edge sits at mid-screen, so the text starts at the centre rather
         // than being centred on it.
-        UnityEngine.GUI.Label(new UnityEngine.Rect((((System.Int32)UnityEngine.Screen.width) / 2), 50, 100, 30), this.textTime, this.TextStyle);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2, 50, 100, 30), this.textTime, this.TextStyle);
         // This checks truncated values, so it fires during the final second, while up to 0.99 s is
         // still left, not at exact zero.
         if (minutes == 0 && seconds == 0)

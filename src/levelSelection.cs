@@ -44,11 +44,11 @@ public class levelSelection : UnityEngine.MonoBehaviour
     {
         // Level 2 unlocks from the "High Score" key, not a "Level2" key; the others use "LevelN".
         // Missing keys read as 0, which keeps them locked.
-        this.round2 = ((System.Int32)UnityEngine.PlayerPrefs.GetInt("High Score"));
-        this.round3 = ((System.Int32)UnityEngine.PlayerPrefs.GetInt("Level3"));
-        this.round4 = ((System.Int32)UnityEngine.PlayerPrefs.GetInt("Level4"));
-        this.round5 = ((System.Int32)UnityEngine.PlayerPrefs.GetInt("Level5"));
-        this.round6 = ((System.Int32)UnityEngine.PlayerPrefs.GetInt("Level6"));
+        this.round2 = UnityEngine.PlayerPrefs.GetInt("High Score");
+        this.round3 = UnityEngine.PlayerPrefs.GetInt("Level3");
+        this.round4 = UnityEngine.PlayerPrefs.GetInt("Level4");
+        this.round5 = UnityEngine.PlayerPrefs.GetInt("Level5");
+        this.round6 = UnityEngine.PlayerPrefs.GetInt("Level6");
     }
 
     public virtual void OnGUI()
