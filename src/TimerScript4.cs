@@ -1,6 +1,5 @@
 using System;
 using System.Runtime;
-using UnityScript.Lang;
 [System.Serializable]
 public class TimerScript4 : UnityEngine.MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class levelSelection : UnityEngine.MonoBehaviour

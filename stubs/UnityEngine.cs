@@ -4,10 +4,6 @@
 using System;
 using System.Collections.Generic;
 
-namespace UnityScript.Lang
-{
-}
-
 namespace UnityEngine
 {
     public class MonoBehaviour
